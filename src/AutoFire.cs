@@ -47,6 +47,9 @@ public class AutoFire : MonoBehaviour {
 			Gun4.SetActive(true);
 		}
 		
+		// First volley after min_fireTime seconds, then one every interval drawn once from
+		// min_fireTime to max_fireTime.
+		InvokeRepeating ("AutoFiring", min_fireTime, Random.Range ((float)min_fireTime, max_fireTime));
 	}
 
 	/// <summary>

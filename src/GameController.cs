@@ -36,6 +36,14 @@ public class GameController : MonoBehaviour {
 	}
 	void Update () {
 	}
+    /// <summary>
+    /// Started by the briefing's "Got it" button (TextScript.GotIt) through Invoke; it closes the
+    /// briefing and shows the driving controls as "skip" does.
+    /// </summary>
+    public void StartGame()
+    {
+        AllFuntions("skip");
+    }
     public void closeAllPanels()
     {
         foreach(GameObject p in panels)

@@ -81,21 +81,21 @@ public class MainMenu : MonoBehaviour {
 	
 	void Update () {
 
-		// An unset key reads 0 and is handled like 2, with audio playing. Only 1 pauses the
-		// listener.
+		// An unset key reads 0 and is handled like 1 (Sound On), with audio playing. Only 2 (Sound
+		// Off) pauses the listener.
 		if (PlayerPrefs.GetInt (("sound")) == 0) 
 		{
 			AudioListener.pause = false;
 			sound [0].SetActive (true);
 			sound [1].SetActive (false);
 		} 
-		else if (PlayerPrefs.GetInt (("sound")) == 1) 
+		else if (PlayerPrefs.GetInt (("sound")) == 2) 
 		{
 			AudioListener.pause = true;
 			sound [0].SetActive (false);
 			sound [1].SetActive (true);
 		} 
-		else if(PlayerPrefs.GetInt (("sound")) == 2)
+		else if(PlayerPrefs.GetInt (("sound")) == 1)
 		{
 			AudioListener.pause = false;
 			sound [0].SetActive (true);

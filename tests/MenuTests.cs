@@ -43,4 +43,26 @@ public class MenuTests : Scene
         menu.AllFunctions((int)MainMenu.Buttons.YES);
         Assert.True(EngineLoop.QuitCalled);
     }
+
+    [Fact]
+    public void Job02_MainMenuSoundAndMusic()
+    {
+        var menu = Menu();
+        Assert.False(AudioListener.pause);
+        Assert.True(menu.sound[0].activeSelf && !menu.sound[1].activeSelf);
+        menu.AllFunctions((int)MainMenu.Buttons.SOUNDOFF);
+        EngineLoop.Frame();
+        Assert.Equal(2, PlayerPrefs.GetInt("sound"));
+        Assert.True(AudioListener.pause);
+        Assert.True(!menu.sound[0].activeSelf && menu.sound[1].activeSelf);
+        menu.AllFunctions((int)MainMenu.Buttons.SOUNDON);
+        EngineLoop.Frame();
+        Assert.Equal(1, PlayerPrefs.GetInt("sound"));
+        Assert.False(AudioListener.pause);
+        Assert.True(menu.sound[0].activeSelf && !menu.sound[1].activeSelf);
+        menu.AllFunctions((int)MainMenu.Buttons.MUSICOFF);
+        Assert.Equal(2, PlayerPrefs.GetInt("music"));
+        menu.AllFunctions((int)MainMenu.Buttons.MUSICON);
+        Assert.Equal(1, PlayerPrefs.GetInt("music"));
+    }
 }
