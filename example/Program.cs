@@ -101,7 +101,8 @@ static class Program
             gc.slider_forLoading = Off("loading bar", typeof(Slider));
             gc.slider_forLoading.GetComponent<Slider>().maxValue = 100f;
             gc.healthBar = Make("health bar", typeof(Slider)).GetComponent<Slider>();
-            gc.healthBar.maxValue = gc.healthBar.value = 100f;
+            gc.healthBar.maxValue = 100f;
+            gc.healthBar.value = 100f;
             gc.Levels_All = PerLevel("level");
             gc.vehicles_Pos = PerLevel("spawn point");
             gc.enemies_targets = PerLevel("enemies");
