@@ -49,7 +49,7 @@ namespace UnityEngine
         /// <summary>Presses a key for the next frame.</summary>
         public static void Press(KeyCode key) { keysNext.Add(key); }
 
-        /// <summary>Ends every object and pending call and resets time, input and what was recorded.</summary>
+        /// <summary>Ends every object and pending call and resets time, input, screen, listener and what was recorded.</summary>
         public static void Clear()
         {
             foreach (var go in objects) { go.destroyed = true; foreach (var c in go.components) c.destroyed = true; }
@@ -58,6 +58,7 @@ namespace UnityEngine
             time = fixedTime = 0; frameCount = loadedLevel = 0; pendingLevel = -1; Scenes = new string[0];
             Time.time = Time.deltaTime = 0f; Time.timeScale = 1f;
             AudioListener.pause = false; AudioListener.volume = 1f;
+            Screen.width = 1280; Screen.height = 720; Screen.sleepTimeout = SleepTimeout.SystemSetting;
         }
 
         public static void Run(float seconds, float dt = 1f / 60f)
