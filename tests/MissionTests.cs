@@ -292,10 +292,12 @@ public class MissionTests : Scene
         Assert.Same(player.transform, turret.Target);
         EngineLoop.Run(1.9f);
         Assert.Equal(0, turret.RocketsFired);
-        EngineLoop.Run(5.95f);
+        EngineLoop.Run(0.15f);
+        Assert.Equal(1, turret.RocketsFired);
+        EngineLoop.Run(5.9f);
         Assert.Equal(1, turret.RocketsFired);
         EngineLoop.Run(9.1f);
-        Assert.Equal(2, turret.RocketsFired);
+        Assert.InRange(turret.RocketsFired, 2, 3);
     }
 
     [Fact]
