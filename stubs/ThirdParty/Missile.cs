@@ -10,7 +10,7 @@ public class MoverMissile : MonoBehaviour
 
     void Update()
     {
-        Speed = Speed + SpeedMult * Time.deltaTime > SpeedMax ? SpeedMax : Speed + SpeedMult * Time.deltaTime;
+        Speed = System.Math.Min(Speed + SpeedMult * Time.deltaTime, SpeedMax);
         transform.position = transform.position + transform.forward * Speed * Time.deltaTime;
     }
 }

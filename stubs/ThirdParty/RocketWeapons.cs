@@ -35,7 +35,7 @@ public class RWSP_TargetBunker : MonoBehaviour
     void OnCollisionEnter(Collision collision)
     {
         if (collision.gameObject.tag != "Rocket" || BunkerHealth <= 0f) return;
-        BunkerHealth = Mathf.Clamp(BunkerHealth - HitDamage, 0f, BunkerHealth);
+        BunkerHealth = System.Math.Max(BunkerHealth - HitDamage, 0f);
         if (BunkerHealth > 0f) return;
         CountTarget.count++;
         Destroy(gameObject);
