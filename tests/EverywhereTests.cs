@@ -82,8 +82,7 @@ public class EverywhereTests : Scene
         Assert.False(door.activeSelf || door.GetComponent<Animator>().enabled);
 
         var trigger = Add<rockettrigger>("trigger");
-        var fire = Make("fire", null, typeof(BoxCollider));
-        fire.tag = "Fire";
+        var fire = Tagged("Fire", typeof(BoxCollider));
         var rock = Make("rock", null, typeof(BoxCollider));
         trigger.SendMessage("OnCollisionEnter", new Collision(fire));
         trigger.SendMessage("OnCollisionEnter", new Collision(rock));

@@ -92,13 +92,6 @@ public class LevelTests : Scene
         EngineLoop.Frame();
     }
 
-    static GameObject Tagged(string tag, params System.Type[] types)
-    {
-        var go = Make(tag, null, types);
-        go.tag = tag;
-        return go;
-    }
-
     [Fact]
     public void Job09_IntroAndBriefing()
     {

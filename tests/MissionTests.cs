@@ -225,8 +225,7 @@ public class MissionTests : Scene
 
         var second = Make("cam2", null, typeof(SmoothLookAt), typeof(ActionCamera2));
         Assert.Equal(fire.RayHitPoint + new Vector3(20, 10, 20), second.transform.position);
-        var inner = Make("inner");
-        inner.tag = "RocketInner";
+        var inner = Tagged("RocketInner");
         inner.transform.position = new Vector3(1, 2, 3);
         var close = Add<ActionCamera3>("cam3");
         Assert.Equal(0.5f, Time.timeScale);
@@ -280,8 +279,7 @@ public class MissionTests : Scene
     [Fact]
     public void Job22_EnemyTurret()
     {
-        var player = Make("player");
-        player.tag = "Player";
+        var player = Tagged("Player");
         RWSP_RocketTurret turret = null;
         EngineLoop.Load(() =>
         {
@@ -332,8 +330,7 @@ public class MissionTests : Scene
     [Fact]
     public void Job24_HealthDisplays()
     {
-        var player = Make("player", null, typeof(RWSP_TargetBunker));
-        player.tag = "Player";
+        var player = Tagged("Player", typeof(RWSP_TargetBunker));
         var bunker = player.GetComponent<RWSP_TargetBunker>();
         bunker.BunkerHealth = 60f;
         HealthController bar = null;
@@ -410,8 +407,7 @@ public class MissionTests : Scene
     public void Job25_TargetsAndMissionComplete()
     {
         var done = Mission(3);
-        var rocket = Make("rocket");
-        rocket.tag = "Rocket";
+        var rocket = Tagged("Rocket");
         var targets = new[] { Add<RWSP_TargetBunker>("t1"), Add<RWSP_TargetBunker>("t2") };
         for (int hit = 0; hit < 4; hit++) targets[0].SendMessage("OnCollisionEnter", new Collision(rocket));
         EngineLoop.Frame();

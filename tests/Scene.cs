@@ -35,6 +35,14 @@ public abstract class Scene
         return Make(name, parent, typeof(T)).GetComponent<T>();
     }
 
+    /// <summary>An object tagged and named tag, with components of the given types.</summary>
+    protected static GameObject Tagged(string tag, params Type[] types)
+    {
+        var go = Make(tag, null, types);
+        go.tag = tag;
+        return go;
+    }
+
     protected static GameObject Off(string name = "panel", Transform parent = null)
     {
         var go = Make(name, parent);
