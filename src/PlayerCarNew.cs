@@ -225,7 +225,7 @@ public class PlayerCarNew : MonoBehaviour {
 
 		winCam.SetActive(true);
 		yield return new WaitForSeconds(6f);
-        Invoke("showads", 0.23f);
+        showads();
         GameController.instance.closeAllPanels();
 		GameController.instance.panels[3].SetActive(true);
 		// Only raises the unlock mark; replaying an earlier level never lowers it.
@@ -378,7 +378,7 @@ public class PlayerCarNew : MonoBehaviour {
 
 		if (levelfailBool == true)
 		{
-            Invoke("showads", 0.8f);
+            showads();
 			GameController.instance.closeAllPanels();
 			GameController.instance.panels[4].SetActive(true);
 			Time.timeScale = 0.0001f;
@@ -584,6 +584,7 @@ public class PlayerCarNew : MonoBehaviour {
 
 			break;
 		case "restart_game":
+			Time.timeScale = 1f;
 			Application.LoadLevel(Application.loadedLevel);
 			break;
 		}

@@ -136,8 +136,7 @@ public class MainMenuController : MonoBehaviour {
     public void ExitButton()
 	{
        
-		// Quit is not set here, so the next Escape flips it to true and opens the dialog again
-		// instead of closing it.
+		Quit = true;
 		quitdialog.SetActive(true);
 		Menu.SetActive(false);
         Invoke("showExitad", 0.2f);

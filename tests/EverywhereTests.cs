@@ -19,6 +19,7 @@ public class EverywhereTests : Scene
         {
             sfx = Make("sfx", null, typeof(AudioSource), typeof(soundController)).GetComponent<AudioSource>();
             music = Make("music", null, typeof(AudioSource), typeof(soundController1)).GetComponent<AudioSource>();
+            music.clip = new AudioClip();
             controls = Add<ControlSwitch>("controls");
             controls.SimpleControl = Off(); controls.simpleFireButton = Off(); controls.simpleSlider = Off();
             controls.AdvancedControl = Off(); controls.advancedFirebutton = Off(); controls.advancedChangeButton = Off();

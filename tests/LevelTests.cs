@@ -270,6 +270,7 @@ public class LevelTests : Scene
         Assert.False(gc.panels[3].activeSelf);
         EngineLoop.Run(6f);
         Assert.True(gc.panels[3].activeSelf);
+        Assert.Contains("showUnityAdmob", AdsManager.Instance.Calls);
         Assert.Equal(1, PlayerPrefs.GetInt("LevelsUnlock"));
         Assert.Equal(0.0001f, Time.timeScale);
     }
@@ -288,14 +289,17 @@ public class LevelTests : Scene
         EngineLoop.Frame();
         Assert.Equal(0f, gc.healthBar.value);
         Assert.False(gc.panels[4].activeSelf);
+        AdsManager.Instance.Calls.Clear();
         car.SendMessage("OnCollisionEnter", new Collision(hurdle));
         EngineLoop.Frame();
         Assert.True(gc.panels[4].activeSelf);
         Assert.Equal(0.0001f, Time.timeScale);
+        Assert.Equal(new[] { "showBanner", "showUnityAdmob" }, AdsManager.Instance.Calls);
         car.functionsAll("restart_game");
         EngineLoop.Frame();
         Assert.True(car == null);
         Assert.Equal("GamePlay", Application.loadedLevelName);
+        Assert.Equal(1f, Time.timeScale);
     }
 
     [Fact]

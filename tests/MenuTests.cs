@@ -101,6 +101,7 @@ public class MenuTests : Scene
             m.S_on = new Sprite(); m.S_off = new Sprite(); m.Music_on = new Sprite(); m.Music_off = new Sprite();
             m.DollarText = Add<Text>("cash");
             m.click = new AudioClip();
+            m.GetComponent<AudioSource>().clip = new AudioClip();
         });
         Assert.Equal(0, PlayerPrefs.GetInt("cash", -1));
         Assert.Equal("0", m.DollarText.text);
@@ -127,12 +128,12 @@ public class MenuTests : Scene
         EngineLoop.Press(KeyCode.Escape);
         EngineLoop.Frame();
         Assert.True(m.quitdialog.activeSelf && !m.Menu.activeSelf);
-        EngineLoop.Press(KeyCode.Escape);
-        EngineLoop.Frame();
+        m.Dissmissquit();
         Assert.True(!m.quitdialog.activeSelf && m.Menu.activeSelf);
         m.ExitButton();
         Assert.True(m.quitdialog.activeSelf);
-        m.Dissmissquit();
+        EngineLoop.Press(KeyCode.Escape);
+        EngineLoop.Frame();
         Assert.True(!m.quitdialog.activeSelf && m.Menu.activeSelf);
 
         m.sound();

@@ -380,6 +380,11 @@ public class MissionTests : Scene
         EngineLoop.Frame();
         var rect = Assert.Single(EngineLoop.Drawn).Key;
         Assert.Equal(new[] { 0f, 0f, 1280f, 720f }, new[] { rect.x, rect.y, rect.width, rect.height });
+
+        EngineLoop.Scenes = new[] { "rocketsScene1", "MainMenu" };
+        bar.back();
+        EngineLoop.Frame();
+        Assert.Equal("MainMenu", Application.loadedLevelName);
     }
 
     MissionCompleteController Mission(int unlocked)
@@ -409,7 +414,12 @@ public class MissionTests : Scene
         var done = Mission(3);
         var rocket = Tagged("Rocket");
         var targets = new[] { Add<RWSP_TargetBunker>("t1"), Add<RWSP_TargetBunker>("t2") };
-        for (int hit = 0; hit < 4; hit++) targets[0].SendMessage("OnCollisionEnter", new Collision(rocket));
+        var playerBase = Tagged("Player", typeof(RWSP_TargetBunker));
+        for (int hit = 0; hit < 4; hit++)
+        {
+            targets[0].SendMessage("OnCollisionEnter", new Collision(rocket));
+            playerBase.SendMessage("OnCollisionEnter", new Collision(rocket));
+        }
         EngineLoop.Frame();
         Assert.True(targets[0] == null);
         Assert.Equal("1/2", Object.FindObjectOfType<CountTarget>().target.text);

@@ -31,13 +31,14 @@ public class RWSP_TargetBunker : MonoBehaviour
     /// <summary>Health one rocket takes off.</summary>
     public float HitDamage = 25f;
 
-    // At 0 the target is destroyed once and counted as down.
+    // At 0 the target is destroyed once and counted as down; the player's own base (tagged
+    // "Player") is not a target and is not counted.
     void OnCollisionEnter(Collision collision)
     {
         if (collision.gameObject.tag != "Rocket" || BunkerHealth <= 0f) return;
         BunkerHealth = System.Math.Max(BunkerHealth - HitDamage, 0f);
         if (BunkerHealth > 0f) return;
-        CountTarget.count++;
+        if (tag != "Player") CountTarget.count++;
         Destroy(gameObject);
     }
 }

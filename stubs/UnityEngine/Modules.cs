@@ -41,8 +41,8 @@ namespace UnityEngine
         public static int loadedLevel { get { return EngineLoop.loadedLevel; } }
         public static string loadedLevelName { get { return EngineLoop.loadedLevel < EngineLoop.Scenes.Length ? EngineLoop.Scenes[EngineLoop.loadedLevel] : ""; } }
 
-        /// <summary>The current scene's objects end at the end of this frame.</summary>
-        public static void LoadLevel(string name) { LoadLevel(Array.IndexOf(EngineLoop.Scenes, name), name); }
+        /// <summary>The current scene's objects end at the end of this frame. Names match ignoring case.</summary>
+        public static void LoadLevel(string name) { LoadLevel(Array.FindIndex(EngineLoop.Scenes, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase)), name); }
         public static void LoadLevel(int index) { LoadLevel(index, "#" + index); }
         static void LoadLevel(int index, string shown)
         {
@@ -165,9 +165,11 @@ namespace UnityEngine
     public class AudioSource : Behaviour
     {
         public AudioClip clip;
-        public bool isPlaying { get; private set; }
-        public void Play() { isPlaying = true; }
-        public void Stop() { isPlaying = false; }
+        bool playing;
+        /// <summary>A source with no clip plays nothing.</summary>
+        public bool isPlaying { get { return playing && clip != null; } }
+        public void Play() { playing = true; }
+        public void Stop() { playing = false; }
         public static void PlayClipAtPoint(AudioClip clip, Vector3 position) { EngineLoop.ClipsPlayed.Add(clip); }
     }
 
