@@ -39,7 +39,7 @@ public class FireController : MonoBehaviour
                     }
                 }
             }
-            else
+            else if (!SelectedTurret.NeedsReloading && SelectedTurret.AimingAtTarget)
             {
                 
                 SelectedTurret.FireRocketTurret();

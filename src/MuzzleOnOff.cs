@@ -42,13 +42,17 @@ public class MuzzleOnOff : MonoBehaviour {
 						GetComponent<Animator>().SetBool("isDead", true);
 						
 						gameObject.GetComponent<CharacterController>().enabled = false;
-						// Turning off the Animator freezes the pose, so the death parameter above
-						// takes effect only if the Animator updates first.
-						gameObject.GetComponent<Animator>().enabled = false;
+						// The Animator is turned off only once the death clip has played, holding its last pose.
+						Invoke("FreezePose", 3f);
 						gameObject.GetComponent<MuzzleOnOff>().enabled = false;
 						
 						// Clears the shared alert flag, whatever other gunmen are still alive.
 						PlayerCarNew.isEnemyAlert = false;		
 				}
+		}
+
+		void FreezePose()
+		{
+				gameObject.GetComponent<Animator>().enabled = false;
 		}
 }

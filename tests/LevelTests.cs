@@ -329,7 +329,11 @@ public class LevelTests : Scene
         anim.SetBool("IsShoot", true);
         gunman.SendMessage("OnCollisionEnter", new Collision(car.gameObject));
         Assert.True(anim.GetBool("isDead") && !anim.GetBool("IsShoot"));
-        Assert.False(anim.enabled || muzzle.enabled || gunman.GetComponent<CharacterController>().enabled || PlayerCarNew.isEnemyAlert);
+        Assert.False(muzzle.enabled || gunman.GetComponent<CharacterController>().enabled || PlayerCarNew.isEnemyAlert);
+        EngineLoop.Frame();
+        Assert.True(anim.enabled);
+        EngineLoop.Run(3f);
+        Assert.False(anim.enabled);
     }
 
     [Fact]

@@ -198,7 +198,16 @@ public class MissionTests : Scene
         fc.actionCamera.SetActive(false);
         fc.SelectedTurret = turrets[1];
         fc.fire();
+        Assert.Equal(0, turrets[1].RocketsFired);
+        Assert.False(fc.actionCamera.activeSelf);
+        turrets[1].NeedsReloading = false;
+        turrets[1].AimingAtTarget = false;
+        fc.fire();
+        Assert.Equal(0, turrets[1].RocketsFired);
+        turrets[1].AimingAtTarget = true;
+        fc.fire();
         Assert.Equal(1, turrets[1].RocketsFired);
+        Assert.Equal(1, turrets[0].RocketsFired);
         fc.ChangeGuidanceType();
         Assert.Equal(1, fc.GetComponent<DemoSceneGUI>().GuidanceType);
     }
