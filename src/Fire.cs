@@ -81,7 +81,7 @@ public class Fire : MonoBehaviour
 		
 		// Vector3.Angle is unsigned, so aiming below the leveler gives the same angle as aiming
 		// above it.
-		float fAngle = Vector3.Angle (FirePos.forward, Leveler.forward) * 0.0174532924f; // Muzzle angle from horizon in radians
+		float fAngle = Vector3.Angle (FirePos.forward, Leveler.forward) * Mathf.Deg2Rad; // Muzzle angle from horizon in radians
 		
 		float fSpeedX = fSpeed * Mathf.Cos(fAngle);
 		float fSpeedY = fSpeed * Mathf.Sin(fAngle);

@@ -21,7 +21,7 @@ public class GameController : MonoBehaviour {
         instance = this;
     }
 	void Start () {
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         AdsManager.Instance.hideBanner();
         // levels_select indexes the camera animations and the children of Levels_All, vehicles_Pos
         // and enemies_targets, so each needs one entry per level in the same order.

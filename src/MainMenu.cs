@@ -72,7 +72,7 @@ public class MainMenu : MonoBehaviour {
         instance = this;
     }
 	void Start () {
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         AdsManager.Instance.showBanner();
         // Reset on each menu start. levels_selection sets it again before GamePlay loads.
         levels_select = 0;
