@@ -112,8 +112,8 @@ public class PlayerCarNew : MonoBehaviour {
 		missile_Obj_forShoot.transform.GetChild(0).GetComponent<MoverMissile>().SpeedMult = 300f;
 		// The missile is moved to a per-level start point, so afterEffectsPos needs one entry per
 		// level index.
-		missile_Obj_forShoot.transform.GetChild(0).transform.position = afterEffectsPos[(int) MainMenu.levels_select].transform.position;
-		missile_Obj_forShoot.transform.GetChild(0).transform.rotation = afterEffectsPos[(int) MainMenu.levels_select].transform.rotation;
+		missile_Obj_forShoot.transform.GetChild(0).transform.position = afterEffectsPos[MainMenu.levels_select].transform.position;
+		missile_Obj_forShoot.transform.GetChild(0).transform.rotation = afterEffectsPos[MainMenu.levels_select].transform.rotation;
 		yield return new WaitForSeconds(0.8f);
         minimapCanvas.SetActive(true);
         // The minimap follows the flying missile instead of the car during the flight.
@@ -259,7 +259,7 @@ public class PlayerCarNew : MonoBehaviour {
 					GameController.instance.panels[0].SetActive(false);
 					afterLoadingCam.SetActive(true);
                   
-					afterLoadingCam.GetComponent<Animator>().runtimeAnimatorController = AfterLoadingAnim[(int)MainMenu.levels_select];
+					afterLoadingCam.GetComponent<Animator>().runtimeAnimatorController = AfterLoadingAnim[MainMenu.levels_select];
 					GameController.instance.slider_forLoading.SetActive(false);
 					camBool = true;
 					showloading = false;
