@@ -18,18 +18,17 @@ public class patrolBehaviour : MonoBehaviour {
     {
         if (currentDest != null)
         {
-            // This is the remaining distance to the waypoint, not a speed.
-            float speed = Vector3.Distance(transform.position, currentDest.position);
+            float distance = Vector3.Distance(transform.position, currentDest.position);
             // The flag makes arrival fire only once; without it every frame inside the range would
             // queue another Invoke.
-            if(speed < stopingDistance && getInDestSelection == true)
+            if(distance < stopingDistance && getInDestSelection == true)
             {
                 getInDestSelection = false;
                 // The integer Random.Range excludes its maximum, so the wait is 2 or 3 seconds.
                 Invoke("SelectFirstDest", Random.Range(2, 4));
                 navAgent.Stop(true);
             }
-            else if (speed > stopingDistance)
+            else if (distance > stopingDistance)
             {
                 navAgent.destination = currentDest.position;
                 navAgent.Resume();
