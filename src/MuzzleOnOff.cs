@@ -42,7 +42,8 @@ public class MuzzleOnOff : MonoBehaviour {
 						GetComponent<Animator>().SetBool("isDead", true);
 						
 						gameObject.GetComponent<CharacterController>().enabled = false;
-						// The Animator is turned off only once the death clip has played, holding its last pose.
+						// The Animator is turned off only once the death clip has played, holding its
+						// last pose.
 						Invoke("FreezePose", 3f);
 						gameObject.GetComponent<MuzzleOnOff>().enabled = false;
 						
