@@ -100,8 +100,7 @@ namespace UnityEngine
 
         static IEnumerable<Behaviour> Live()
         {
-            return objects.ToArray().Where(o => o.InScene && o.activeInHierarchy)
-                .SelectMany(o => o.components.OfType<Behaviour>().ToArray()).Where(b => b.live);
+            return SceneComponents().OfType<Behaviour>().Where(b => b.live);
         }
         internal static IEnumerable<Component> SceneComponents()
         {
